@@ -19,7 +19,7 @@ namespace RalveRel.admin
 
             System.Data.OleDb.OleDbConnection baglanti = new System.Data.OleDb.OleDbConnection(
               string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0}",
-              Server.MapPath("~/App_Data/RalveRelDb.mdb")));
+              Server.MapPath("~/App_Data/RalverelDb.mdb")));
             System.Data.OleDb.OleDbCommand komut = new System.Data.OleDb.OleDbCommand(
                 "INSERT INTO urunler(ad,tanitim,icerik,resim) VALUES (@p1,@p2,@p3,@p4)");
             komut.Connection = baglanti;

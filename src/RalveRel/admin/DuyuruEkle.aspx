@@ -1,0 +1,11 @@
+<%@ Page Title="Duyuru Ekle" Language="C#" MasterPageFile="~/admin/YonetimTarim.Master" AutoEventWireup="true" CodeBehind="DuyuruEkle.aspx.cs" Inherits="RalveRel.admin.DuyuruEkle" ValidateRequest="false" %>
+<%@ Register Assembly="FredCK.FCKeditorV2" Namespace="FredCK.FCKeditorV2" TagPrefix="FCKeditorV2" %>
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    Başlık: <asp:TextBox ID="txtBaslik" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtBaslik" ErrorMessage="Başlık yazınız." /><br />
+    İçerik: <FCKeditorV2:FCKeditor ID="FCKeditor1" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="FCKeditor1" ErrorMessage="İçerik yazınız." /><br />
+    Tarih: <asp:TextBox ID="TextBox1" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="TextBox1" ErrorMessage="Tarih yazınız." /><br />
+    <asp:Button ID="btnKaydet" runat="server" Text="Kaydet" OnClick="btnKaydet_Click" />
+</asp:Content>

@@ -1,0 +1,26 @@
+"""Stand-in for the site's mail server (web.config's SmtpSunucu): SMTP on 127.0.0.1:587 with STARTTLS and a login,
+writing each message into the Maildir named by its argument. Run with /usr/bin/python3 (Debian's python3-aiosmtpd)."""
+import os, signal, ssl, subprocess, sys
+from aiosmtpd.controller import Controller
+from aiosmtpd.handlers import Mailbox
+from aiosmtpd.smtp import AuthResult
+
+sertifika = os.path.join(os.path.dirname(os.path.abspath(__file__)), "localhost.pem")
+if not os.path.exists(sertifika):
+    subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "3650", "-subj", "/CN=localhost",
+                    "-addext", "subjectAltName=DNS:localhost", "-keyout", sertifika, "-out", sertifika], check=True, capture_output=True)
+    subprocess.run(["cert-sync", "--user", sertifika], check=True, capture_output=True)
+tls = ssl.create_default_context(ssl.Purpose.CLIENT_AUTH)
+tls.set_ciphers("DEFAULT@SECLEVEL=0")
+tls.load_cert_chain(sertifika)
+
+
+def giris(server, session, envelope, mechanism, auth_data):
+    return AuthResult(success=bool(auth_data.login and auth_data.password))
+
+
+sunucu = Controller(Mailbox(sys.argv[1]), hostname="127.0.0.1", port=587, tls_context=tls, require_starttls=True,
+                    authenticator=giris)
+sunucu.start()
+signal.sigwait({signal.SIGINT, signal.SIGTERM})
+sunucu.stop()
