@@ -5,8 +5,10 @@ from aiosmtpd.controller import Controller
 from aiosmtpd.handlers import Mailbox
 from aiosmtpd.smtp import AuthResult
 
-sertifika = os.path.join(os.path.dirname(os.path.abspath(__file__)), "localhost.pem")
+# One certificate for the user, trusted by Mono once: cert-sync mishandles a second one for the same name.
+sertifika = os.path.expanduser("~/.config/ralverel/localhost.pem")
 if not os.path.exists(sertifika):
+    os.makedirs(os.path.dirname(sertifika), exist_ok=True)
     subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "3650", "-subj", "/CN=localhost",
                     "-addext", "subjectAltName=DNS:localhost", "-keyout", sertifika, "-out", sertifika], check=True, capture_output=True)
     subprocess.run(["cert-sync", "--user", sertifika], check=True, capture_output=True)
