@@ -33,9 +33,9 @@ public sealed class Site : IDisposable
         info.Environment["PORT"] = port.ToString();
         start = Process.Start(info)!;
         using var client = new HttpClient();
-        for (var until = DateTime.Now.AddMinutes(3); ; Thread.Sleep(1000))
+        for (var until = DateTime.Now.AddMinutes(3); DateTime.Now < until; Thread.Sleep(1000))
             try { if (client.GetAsync(Address + "Default.aspx").Result.IsSuccessStatusCode) break; }
-            catch (AggregateException) when (DateTime.Now < until) { }
+            catch (AggregateException) { }
     }
 
     public string[] Sql(string select) =>
