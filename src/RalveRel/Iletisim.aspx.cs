@@ -21,7 +21,7 @@ namespace RalveRel
                 HttpUtility.HtmlEncode(TextBox1.Text), HttpUtility.HtmlEncode(TextBox2.Text), HttpUtility.HtmlEncode(TextBox3.Text));
 
             MailGonder("Gorunecek Isim", "iletisim@site.example", "iletisim@site.example", "RalveRel", 
-                "Siteden mesaj var", true, eposta, System.Web.Configuration.WebConfigurationManager.AppSettings["SmtpSunucu"], "iletisim@site.example", "sifre");
+                "Siteden mesaj var", true, eposta, System.Web.Configuration.WebConfigurationManager.AppSettings["SmtpSunucu"], "iletisim@site.example", System.Web.Configuration.WebConfigurationManager.AppSettings["SmtpSifre"]);
         }
        
         public void MailGonder(string GonderenAdSoyad, string GonderenEmail, string AliciEmail, 
